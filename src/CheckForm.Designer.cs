@@ -46,7 +46,7 @@ namespace vatchecker
             this.validRadioButton = new System.Windows.Forms.RadioButton();
             this.invalidRadioButton = new System.Windows.Forms.RadioButton();
             this.failedRadioButton = new System.Windows.Forms.RadioButton();
-            this.label5 = new System.Windows.Forms.Label();
+            this.exampleLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // countryCodeLabel
@@ -247,21 +247,21 @@ namespace vatchecker
             this.failedRadioButton.UseVisualStyleBackColor = true;
             this.failedRadioButton.CheckedChanged += new System.EventHandler(this.validRadioButton_CheckedChanged);
             // 
-            // label5
+            // exampleLabel
             // 
-            this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(89, 61);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(209, 12);
-            this.label5.TabIndex = 25;
-            this.label5.Text = "e.g. GB123456789 or DE 123 4567 89";
+            this.exampleLabel.AutoSize = true;
+            this.exampleLabel.Location = new System.Drawing.Point(89, 61);
+            this.exampleLabel.Name = "exampleLabel";
+            this.exampleLabel.Size = new System.Drawing.Size(209, 12);
+            this.exampleLabel.TabIndex = 25;
+            this.exampleLabel.Text = "e.g. GB123456789 or DE 123 4567 89";
             // 
             // CheckForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(314, 361);
-            this.Controls.Add(this.label5);
+            this.Controls.Add(this.exampleLabel);
             this.Controls.Add(this.ecLabel2);
             this.Controls.Add(this.ecLabel1);
             this.Controls.Add(this.licenseLabel);
@@ -309,6 +309,6 @@ namespace vatchecker
         private System.Windows.Forms.RadioButton validRadioButton;
         private System.Windows.Forms.RadioButton invalidRadioButton;
         private System.Windows.Forms.RadioButton failedRadioButton;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label exampleLabel;
     }
 }
