@@ -102,8 +102,6 @@ namespace vatchecker
             // The normalised form, e.g. "AT U12345678", is what the message boxes quote.
             this.vatNumberTextBox.Text = countryCode + " " + vatNumber;
 
-            string viesNumber = vatNumber;
-            string viesCountryCode = countryCode;
             bool valid = false;
             string name = string.Empty;
             string addr = string.Empty;
@@ -118,7 +116,7 @@ namespace vatchecker
             try
             {                
                 checkVatService client = new checkVatService();
-                client.checkVat(ref viesCountryCode, ref viesNumber, out valid, out name, out addr);
+                client.checkVat(ref countryCode, ref vatNumber, out valid, out name, out addr);
                 if (valid)
                 {
                     name = name.Trim();
